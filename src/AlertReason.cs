@@ -4,7 +4,6 @@ using Welririx.Core;
 using Welririx.Core.Caching;
 using Welririx.Core.Messaging;
 using Welririx.Core.Business;
-using Welririx.Core.ComponentCode;
 using Welririx.Core.Data;
 using Welririx.Core.Attributes;
 

@@ -6,7 +6,6 @@ using Welririx.Core;
 using Welririx.Core.Messaging;
 using Welririx.Core.Caching;
 using Welririx.Core.Business;
-using Welririx.Core.ComponentCode;
 using Welririx.Core.Data;
 using Welririx.Core.Attributes;
 

@@ -1,0 +1,26 @@
+// Adds a few alert definitions to a new SQLite file and prints what it reads back.
+using System;
+using System.IO;
+using Welririx.Core;
+using Welririx.Core.Business;
+using Welririx.Resources;
+
+File.Delete("example.db");
+Component.ConnectionString = "Data Source=example.db";
+
+foreach (var (code, type, description) in new[]
+{
+	("HOLD", AlertDefinitionType.AddPayment, "Hold the payment"),
+	("AUTH", AlertDefinitionType.AddPaymentAuthorizationRequired, "Supervisor must approve"),
+	("BATCH", AlertDefinitionType.BatchPaymentPosting, "Check the batch"),
+})
+{
+	AlertDefinition definition = new AlertDefinition { Code = code, Type = type, Description = description };
+	Result result = definition.Add();
+	Console.WriteLine($"Add {code}: {result} (key {definition.AlertDefnKey})");
+}
+
+Console.WriteLine("Add without a code: " + new AlertDefinition { Description = "no code" }.Add());
+
+AlertDefinition loaded = new AlertDefinition { AlertDefnKey = 2 };
+Console.WriteLine($"Key 2: {loaded.Code}, {loaded.Type}, \"{loaded.Description}\", effective: {loaded.IsEffective}, added {loaded.GetDataValue("ADDDTTM")}");
