@@ -24,3 +24,15 @@ Console.WriteLine("Add without a code: " + new AlertDefinition { Description = "
 
 AlertDefinition loaded = new AlertDefinition { AlertDefnKey = 2 };
 Console.WriteLine($"Key 2: {loaded.Code}, {loaded.Type}, \"{loaded.Description}\", effective: {loaded.IsEffective}, added {loaded.GetDataValue("ADDDTTM")}");
+
+AlertDefinitionCollection definitions = new AlertDefinitionCollection();
+PrintLoad("LoadByType(AddPayment)", definitions.LoadByType(AlertDefinitionType.AddPayment));
+PrintLoad("LoadByTypeAndStringContainedInCode(BatchPaymentPosting, \"batch\")",
+	definitions.LoadByTypeAndStringContainedInCode(AlertDefinitionType.BatchPaymentPosting, "batch"));
+
+void PrintLoad(string load, Result result)
+{
+	Console.WriteLine(load + ": " + result);
+	foreach (AlertDefinition definition in definitions)
+		Console.WriteLine($"  {definition.Code}: {definition.Description}");
+}
