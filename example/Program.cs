@@ -30,6 +30,14 @@ PrintLoad("LoadByType(AddPayment)", definitions.LoadByType(AlertDefinitionType.A
 PrintLoad("LoadByTypeAndStringContainedInCode(BatchPaymentPosting, \"batch\")",
 	definitions.LoadByTypeAndStringContainedInCode(AlertDefinitionType.BatchPaymentPosting, "batch"));
 
+AlertReason reason = new AlertReason();
+reason.SetDataValue("CODE", "LATE");
+reason.SetDataValue("DESCRIPT", "Paid after the due date");
+Console.WriteLine("Add reason LATE: " + reason.Add());
+AlertReason readBack = new AlertReason();
+readBack.SetDataValue("CODE", "LATE");
+Console.WriteLine($"Reason LATE: \"{readBack.GetDataValue("DESCRIPT")}\", effective: {readBack.IsEffective}");
+
 void PrintLoad(string load, Result result)
 {
 	Console.WriteLine(load + ": " + result);
