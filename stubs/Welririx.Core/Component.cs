@@ -59,7 +59,7 @@ namespace Welririx.Core.Business
 	/// GetDataValue and SetDataValue.
 	/// </summary>
 	[Serializable]
-	public abstract class Component : INotifyPropertyChanged
+	public abstract class Component : INotifyPropertyChanged, ISerializable, IDeserializationCallback
 	{
 		/// <summary>Codes of the failures of the database itself and of a missing row.</summary>
 		public const long ErrorDatabase = 2030, ErrorNoRow = 2034;
@@ -78,14 +78,22 @@ namespace Welririx.Core.Business
 		};
 
 		protected string m_sTableName;
-		private bool m_bFilling;
+		private bool m_bSuspendAutoLoad;
 		[NonSerialized] internal Component m_Parent;
+		[NonSerialized] private SerializationInfo m_Info;
 
 		public event PropertyChangedEventHandler PropertyChanged;
 
 		protected Component() { }
 
-		protected Component(SerializationInfo info, StreamingContext context) { }
+		/// <summary>
+		/// Keeps the values until deserialization is done (IDeserializationCallback): the generated
+		/// constructors set the defaults after this one.
+		/// </summary>
+		protected Component(SerializationInfo info, StreamingContext context)
+		{
+			m_Info = info;
+		}
 
 		public List<DBRef> KeyColumns { get; } = new List<DBRef>();
 		public List<DBRef> IDColumns { get; } = new List<DBRef>();
@@ -141,7 +149,7 @@ namespace Welririx.Core.Business
 		/// True when the key is set and its row has not been read yet (nor found missing).
 		/// </summary>
 		protected bool CanAutoLoad(string name) =>
-			!IsLoaded && !m_bFilling && KeyColumns.Count > 0
+			!IsLoaded && !m_bSuspendAutoLoad && KeyColumns.Count > 0
 			&& KeyColumns.All(k => !IsNull(k.Column) && !k.Column.Equals(name, StringComparison.OrdinalIgnoreCase));
 
 		/// <summary>
@@ -166,20 +174,72 @@ namespace Welririx.Core.Business
 		/// <summary>
 		/// Sets every column from a row through SetDataValue; the component is then loaded and clean.
 		/// </summary>
-		internal void Fill(SqliteDataReader reader, SchemaTable table)
+		internal void Fill(SqliteDataReader reader, SchemaTable table) =>
+			SetValues(table.Columns.Values.Select(c => KeyValuePair.Create(c.Name, FromDatabase(reader[c.Name], c.DataType))));
+
+		private void SetValues(IEnumerable<KeyValuePair<string, object>> values)
 		{
-			m_bFilling = true;
+			WithoutAutoLoad(() =>
+			{
+				foreach (KeyValuePair<string, object> value in values)
+					SetDataValue(value.Key, value.Value);
+			});
+			UnderlyingDataStore.ClearDirty();
+			IsLoaded = true;
+		}
+
+		private void WithoutAutoLoad(Action action)
+		{
+			m_bSuspendAutoLoad = true;
 			try
 			{
-				foreach (SchemaColumn column in table.Columns.Values)
-					SetDataValue(column.Name, FromDatabase(reader[column.Name], column.DataType));
+				action();
 			}
 			finally
 			{
-				m_bFilling = false;
+				m_bSuspendAutoLoad = false;
 			}
-			UnderlyingDataStore.ClearDirty();
-			IsLoaded = true;
+		}
+
+		/// <summary>
+		/// Writes the columns that are not null, the names of the dirty ones and IsLoaded.
+		/// </summary>
+		public virtual void GetObjectData(SerializationInfo info, StreamingContext context) => WriteValues(info, "");
+
+		/// <summary>
+		/// Sets the values that the serialization constructor kept.
+		/// </summary>
+		protected virtual void OnDeserialized(SerializationInfo info) => ReadValues(info, "");
+
+		void IDeserializationCallback.OnDeserialization(object sender)
+		{
+			OnDeserialized(m_Info);
+			m_Info = null;
+		}
+
+		internal void WriteValues(SerializationInfo info, string prefix)
+		{
+			GetTheSchemaTable(out SchemaTable table);
+			WithoutAutoLoad(() =>
+			{
+				foreach (string column in table.Columns.Keys.Where(c => !IsNull(c)))
+					info.AddValue(prefix + column, GetDataValue(column));
+			});
+			info.AddValue(prefix + "Dirty", string.Join(",", table.Columns.Keys.Where(UnderlyingDataStore.IsDirty)));
+			info.AddValue(prefix + "IsLoaded", IsLoaded);
+		}
+
+		internal void ReadValues(SerializationInfo info, string prefix)
+		{
+			GetTheSchemaTable(out SchemaTable table);
+			List<KeyValuePair<string, object>> values = new List<KeyValuePair<string, object>>();
+			foreach (SerializationEntry entry in info)
+				if (entry.Name.StartsWith(prefix) && table.Columns.ContainsKey(entry.Name.Substring(prefix.Length)))
+					values.Add(KeyValuePair.Create(entry.Name.Substring(prefix.Length), entry.Value));
+			SetValues(values);
+			foreach (string column in info.GetString(prefix + "Dirty").Split(',', StringSplitOptions.RemoveEmptyEntries))
+				UnderlyingDataStore.SetDirty(column);
+			IsLoaded = info.GetBoolean(prefix + "IsLoaded");
 		}
 
 		protected Result AddInternal()

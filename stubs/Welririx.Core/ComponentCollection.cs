@@ -46,14 +46,43 @@ namespace Welririx.Core.Business
 				using SqliteDataReader reader = command.ExecuteReader();
 				while (reader.Read())
 				{
-					Component child = (Component)Activator.CreateInstance(GetType().Assembly.GetType(ChildMoniker, true));
-					child.Fill(reader, table);
-					child.m_Parent = this;
-					m_Children.Add(child);
+					AddChild(child => child.Fill(reader, table));
 				}
 				IsLoaded = IsValid = true;
 				return Result.Success;
 			});
+		}
+
+		/// <summary>
+		/// Creates a child from ChildMoniker, sets its values, and makes this collection its parent.
+		/// </summary>
+		private void AddChild(Action<Component> setValues)
+		{
+			Component child = (Component)Activator.CreateInstance(GetType().Assembly.GetType(ChildMoniker, true));
+			setValues(child);
+			child.m_Parent = this;
+			m_Children.Add(child);
+		}
+
+		/// <summary>
+		/// Writes the collection's own values and those of each child.
+		/// </summary>
+		public override void GetObjectData(SerializationInfo info, StreamingContext context)
+		{
+			base.GetObjectData(info, context);
+			info.AddValue("Count", m_Children.Count);
+			for (int i = 0; i < m_Children.Count; i++)
+				m_Children[i].WriteValues(info, i + ".");
+		}
+
+		protected override void OnDeserialized(SerializationInfo info)
+		{
+			base.OnDeserialized(info);
+			for (int i = 0; i < info.GetInt32("Count"); i++)
+			{
+				string prefix = i + ".";
+				AddChild(child => child.ReadValues(info, prefix));
+			}
 		}
 
 		/// <summary>
