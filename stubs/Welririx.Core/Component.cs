@@ -165,7 +165,7 @@ namespace Welririx.Core.Business
 				AddParameters(command, KeyColumns.Select(k => k.Column));
 				using SqliteDataReader reader = command.ExecuteReader();
 				if (!reader.Read())
-					return new Result(ErrorNoRow, ResultSeverity.Error, "No row of " + table.Name + " has this key.");
+					return NoRow(table);
 				Fill(reader, table);
 				return Result.Success;
 			});
@@ -365,8 +365,11 @@ namespace Welririx.Core.Business
 		{
 			AddParameters(command, KeyColumns.Select(k => k.Column));
 			return command.ExecuteNonQuery() > 0 ? Result.Success
-				: new Result(ErrorNoRow, ResultSeverity.Error, "No row of " + table.Name + " has this key.");
+				: NoRow(table);
 		}
+
+		private static Result NoRow(SchemaTable table) =>
+			new Result(ErrorNoRow, ResultSeverity.Error, "No row of " + table.Name + " has this key.");
 
 		private void AddParameters(SqliteCommand command, IEnumerable<string> columns)
 		{
