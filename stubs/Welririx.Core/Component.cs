@@ -364,8 +364,7 @@ namespace Welririx.Core.Business
 		private Result ExecuteOnRow(SqliteCommand command, SchemaTable table)
 		{
 			AddParameters(command, KeyColumns.Select(k => k.Column));
-			return command.ExecuteNonQuery() > 0 ? Result.Success
-				: NoRow(table);
+			return command.ExecuteNonQuery() > 0 ? Result.Success : NoRow(table);
 		}
 
 		private static Result NoRow(SchemaTable table) =>
