@@ -161,8 +161,7 @@ namespace Welririx.Core.Business
 			return Run(() =>
 			{
 				using SqliteCommand command = Command(out SchemaTable table, "");
-				command.CommandText = "SELECT * FROM " + Quote(table.Name) + " WHERE " + KeyCondition();
-				AddParameters(command, KeyColumns.Select(k => k.Column));
+				command.CommandText = "SELECT * FROM " + Quote(table.Name) + " WHERE " + KeyCondition(command);
 				using SqliteDataReader reader = command.ExecuteReader();
 				if (!reader.Read())
 					return NoRow(table);
@@ -287,7 +286,7 @@ namespace Welririx.Core.Business
 			IEnumerable<string> assignments = columns.Any()
 				? columns.Select(c => Quote(c) + " = @" + c)
 				: KeyColumns.Select(k => Quote(k.Column) + " = " + Quote(k.Column));
-			command.CommandText = "UPDATE " + Quote(table.Name) + " SET " + string.Join(", ", assignments) + " WHERE " + KeyCondition();
+			command.CommandText = "UPDATE " + Quote(table.Name) + " SET " + string.Join(", ", assignments) + " WHERE " + KeyCondition(command);
 			AddParameters(command, columns);
 			result = ExecuteOnRow(command, table);
 			if (result.IsSuccess)
@@ -298,7 +297,7 @@ namespace Welririx.Core.Business
 		protected Result DeleteInternal()
 		{
 			using SqliteCommand command = Command(out SchemaTable table, "");
-			command.CommandText = "DELETE FROM " + Quote(table.Name) + " WHERE " + KeyCondition();
+			command.CommandText = "DELETE FROM " + Quote(table.Name) + " WHERE " + KeyCondition(command);
 			return ExecuteOnRow(command, table);
 		}
 
@@ -361,11 +360,8 @@ namespace Welririx.Core.Business
 			return "CREATE TABLE IF NOT EXISTS " + Quote(table.Name) + " (" + string.Join(", ", parts) + ")";
 		}
 
-		private Result ExecuteOnRow(SqliteCommand command, SchemaTable table)
-		{
-			AddParameters(command, KeyColumns.Select(k => k.Column));
-			return command.ExecuteNonQuery() > 0 ? Result.Success : NoRow(table);
-		}
+		private static Result ExecuteOnRow(SqliteCommand command, SchemaTable table) =>
+			command.ExecuteNonQuery() > 0 ? Result.Success : NoRow(table);
 
 		private static Result NoRow(SchemaTable table) =>
 			new Result(ErrorNoRow, ResultSeverity.Error, "No row of " + table.Name + " has this key.");
@@ -376,7 +372,14 @@ namespace Welririx.Core.Business
 				command.Parameters.AddWithValue("@" + column, IsNull(column) ? DBNull.Value : GetDataValue(column));
 		}
 
-		private string KeyCondition() => string.Join(" AND ", KeyColumns.Select(k => Quote(k.Column) + " = @" + k.Column));
+		/// <summary>
+		/// The condition on the key columns, their values added to the command as parameters.
+		/// </summary>
+		private string KeyCondition(SqliteCommand command)
+		{
+			AddParameters(command, KeyColumns.Select(k => k.Column));
+			return string.Join(" AND ", KeyColumns.Select(k => Quote(k.Column) + " = @" + k.Column));
+		}
 
 		private bool IsKey(string column) => KeyColumns.Any(k => k.Column == column);
 
