@@ -12,7 +12,7 @@ namespace Welririx.Resources.Tests
 	/// </summary>
 	public class CodeTableTests : DatabaseTest
 	{
-		private static ComponentCode Code(Type type, string code, string description = null, DateTime? effective = null, DateTime? expire = null)
+		internal static ComponentCode Code(Type type, string code, string description = null, DateTime? effective = null, DateTime? expire = null)
 		{
 			ComponentCode component = (ComponentCode)Activator.CreateInstance(type);
 			Assert.True(component.SetDataValue("CODE", code).IsSuccess);

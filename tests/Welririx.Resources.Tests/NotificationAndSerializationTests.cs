@@ -3,8 +3,10 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Runtime.Serialization;
+using Welririx.Core;
 using Xunit;
 using static Welririx.Resources.Tests.AlertDefinitionTests;
+using static Welririx.Resources.Tests.CodeTableTests;
 
 namespace Welririx.Resources.Tests
 {
@@ -12,7 +14,7 @@ namespace Welririx.Resources.Tests
 	{
 		private static T RoundTrip<T>(T value)
 		{
-			DataContractSerializer serializer = new DataContractSerializer(typeof(T));
+			DataContractSerializer serializer = new DataContractSerializer(value.GetType());
 			using MemoryStream stream = new MemoryStream();
 			serializer.WriteObject(stream, value);
 			stream.Position = 0;
@@ -61,6 +63,18 @@ namespace Welririx.Resources.Tests
 			Assert.Equal(AlertDefinitionType.BatchPaymentPosting, copy.Type);
 			Assert.Equal(DateTime.Today, copy.EffectiveDate);
 			Assert.Equal("changed, not stored", copy.Text);
+		}
+
+		[Theory]
+		[InlineData(typeof(AlertReason))]
+		[InlineData(typeof(AlertResolution))]
+		public void ACodeTableEntryKeepsItsValuesThroughARoundTrip(Type type)
+		{
+			ComponentCode copy = RoundTrip(Code(type, "LATE", "Paid late", DateTime.Today));
+
+			Assert.Equal("LATE", copy.GetDataValue("CODE"));
+			Assert.Equal("Paid late", copy.GetDataValue("DESCRIPT"));
+			Assert.Equal(DateTime.Today, copy.EffectiveDate);
 		}
 
 		[Fact]
