@@ -441,10 +441,6 @@ namespace Welririx.Resources
 		{
 			Result result = Result.Success;
 
-#pragma warning disable 168 // Declared and not used
-			Result myResult = Result.Success;
-#pragma warning restore 168
-
 			result = base.CheckAllRequired();
 
 			if (IsNull("ALERTDEFNKEY") && ComponentStatus != ComponentProcessStatus.Insert)
@@ -462,10 +458,6 @@ namespace Welririx.Resources
 		protected override Result CheckChildrenInDatabase()
 		{
 			Result result = Result.Success;
-
-#pragma warning disable 168 // Declared and not used
-			Result myResult = Result.Success;
-#pragma warning restore 168
 
 			result = base.CheckChildrenInDatabase();
 

@@ -418,7 +418,6 @@ namespace Welririx.Resources
 		protected override Result GetTheSchemaTable(out SchemaTable oTable)
 		{
 			Result thisResult = Result.Success;
-			Result result;
 
 			// An out parameter must be assigned on every path before the method returns.
 			oTable = null;
@@ -427,7 +426,7 @@ namespace Welririx.Resources
 			{
 				// Parent class columns are appended to the table returned above. The Result
 				// returned to the caller reflects only the schema fetch.
-				result = this.AppendParentClassColumnsToSchema(ref oTable);
+				this.AppendParentClassColumnsToSchema(ref oTable);
 			}
 
 			return thisResult;
