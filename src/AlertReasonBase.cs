@@ -233,11 +233,11 @@ namespace Welririx.Resources
 
 		protected override Result CheckAllRequired()
 		{
-			Result enumRetval = Result.Success;
+			Result result = Result.Success;
             
-			enumRetval = base.CheckAllRequired();
+			result = base.CheckAllRequired();
 		             
-			return enumRetval;
+			return result;
 		}
 
 		///<summary>
@@ -247,11 +247,11 @@ namespace Welririx.Resources
 		///<returns>Result</returns>
 		protected override Result CheckChildrenInDatabase()
 		{
-			Result enumRetval = Result.Success;
+			Result result = Result.Success;
 			
-			enumRetval = base.CheckChildrenInDatabase();
+			result = base.CheckChildrenInDatabase();
 		        
-			return enumRetval;
+			return result;
 		}
 
 		public override object GetDataValue(string name)
@@ -300,9 +300,9 @@ namespace Welririx.Resources
 
 		public static new Result GetFKRelationships(ref RelationPool oFKRelationships)
 		{
-			Result enumRetval = Result.Success;
+			Result result = Result.Success;
 
-			return enumRetval;
+			return result;
 		}
 
 		/// <summary>
